@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+using Common.SharedObject.Conversations;
+namespace Common.Updaters.Notes
+{
+    public interface IUserFilmCriticable
+    {
+        List<ElementBaseLiked> Critics { get; set; }
+    }
+}

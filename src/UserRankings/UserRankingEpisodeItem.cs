@@ -1,0 +1,8 @@
+using Guid = System.Guid;
+namespace Common.Core.Users.UserRankings
+{
+    public class UserRankingEpisodeItem
+    {
+        public Guid EpisodeId { get; set; }
+    }
+}

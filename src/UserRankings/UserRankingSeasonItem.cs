@@ -1,0 +1,8 @@
+using Guid = System.Guid;
+namespace Common.Core.Users.UserRankings
+{
+    public class UserRankingSeasonItem
+    {
+        public Guid SeasonId { get; set; }
+    }
+}
