@@ -34,7 +34,7 @@ namespace Common.Core.Users.UserRankings.Builders
                 var localSeason= localSerie.Seasons.FirstOrDefault(a => a.Id == localUserRanking.SeasonId);
                 if(localSeason == null)
                 {
-                    Message += $"{localUserRanking.SeriesId} isn't season valid";
+                    Message += $"{localUserRanking.SeasonId} isn't season valid";
                     result = false;
                     return;
                 }
