@@ -7,6 +7,7 @@ using Common.Updaters.Notes;
 using Xunit;
 namespace Common.Core.Users.Tests
 {
+    [Collection("Shared container")]
     public class AdderProviderTests
     {
         private class Criticable : IUserFilmCriticable
