@@ -1,20 +1,13 @@
 using System;
-using System.Collections.Generic;
 using Common.Core.Users.Critics;
 using Common.SharedObject.Conversations;
 using Common.SharedObject.ESeries;
-using Common.Updaters.Notes;
 using Xunit;
 namespace Common.Core.Users.Tests
 {
     [Collection("Shared container")]
     public class AdderProviderTests
     {
-        private class Criticable : IUserFilmCriticable
-        {
-            public List<ElementBaseLiked> Critics { get; set; }
-        }
-
         [Fact]
         public void GetCriticAddsOnceAndFindsItAgain()
         {
