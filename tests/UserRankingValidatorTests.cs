@@ -88,6 +88,24 @@ namespace Common.Core.Users.Tests
             Assert.Equal($"{wrong} isn't season valid", validator.Message);
         }
 
+        [Theory]
+        [InlineData(UserRankingType.EpisodesByActor)]
+        [InlineData(UserRankingType.EpisodesByDirector)]
+        [InlineData(UserRankingType.SeasonsByActor)]
+        public void RankingWithoutItsPersonIsFalseWithAMessage(UserRankingType type)
+        {
+            var (validator, ranking) = Build(type);
+            switch (ranking)
+            {
+                case UserEpisodesByActorRanking episodesByActor: episodesByActor.Actor = null; break;
+                case UserEpisodesByDirectorRanking episodesByDirector: episodesByDirector.Director = null; break;
+                case UserSeasonsByActorRanking seasonsByActor: seasonsByActor.Actor = null; break;
+            }
+
+            Assert.False(validator.Validate(ranking));
+            Assert.Equal(" isn't person; ", validator.Message);
+        }
+
         [Fact]
         public void EmptyTagIsNotValid()
         {

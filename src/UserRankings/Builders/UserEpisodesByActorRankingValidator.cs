@@ -45,12 +45,12 @@ namespace Common.Core.Users.UserRankings.Builders
                     Message += $"{item.EpisodeId} isn't episode for season {localUserRanking.SeasonId}; ";
             });
 
-            // Actor is dereferenced without a null check. The person message also appears when
+            // A missing actor fails like an unknown one. The person message also appears when
             // only an earlier check failed.
-            var localPerson = Container.Resolve<Providers.Persons.IPersonsProvider>().GetPersonById(localUserRanking.Actor.Id);
+            var localPerson = localUserRanking.Actor == null ? null : Container.Resolve<Providers.Persons.IPersonsProvider>().GetPersonById(localUserRanking.Actor.Id);
             result &= localPerson != null;
             if (!result)
-                Message += $"{localUserRanking.Actor.Id} isn't person; ";
+                Message += $"{localUserRanking.Actor?.Id} isn't person; ";
 
             return result;
         }

@@ -44,12 +44,12 @@ namespace Common.Core.Users.UserRankings.Builders
                     Message += $"{item.EpisodeId} isn't episode for season {localUserRanking.SeasonId}; ";
             });
 
-            // Director is dereferenced without a null check. The message also fires after an
+            // A missing director fails like an unknown one. The message also fires after an
             // earlier failure.
-            var localPerson = Container.Resolve<Providers.Persons.IPersonsProvider>().GetPersonById(localUserRanking.Director.Id);
+            var localPerson = localUserRanking.Director == null ? null : Container.Resolve<Providers.Persons.IPersonsProvider>().GetPersonById(localUserRanking.Director.Id);
             result &= localPerson != null;
             if (!result)
-                Message += $"{localUserRanking.Director.Id} isn't person; ";
+                Message += $"{localUserRanking.Director?.Id} isn't person; ";
 
             return result;
         }

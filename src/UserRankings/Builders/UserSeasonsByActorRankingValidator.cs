@@ -26,12 +26,12 @@ namespace Common.Core.Users.UserRankings.Builders
                     Message += $"{item.SeasonId} isn't season for series {localUserRanking.SeriesId}; ";
             });
 
-            // Actor is dereferenced without a null check. The message below also fires when only a
+            // A missing actor fails like an unknown one. The message below also fires when only a
             // season failed.
-            var localPerson = Container.Resolve<Providers.Persons.IPersonsProvider>().GetPersonById(localUserRanking.Actor.Id);
+            var localPerson = localUserRanking.Actor == null ? null : Container.Resolve<Providers.Persons.IPersonsProvider>().GetPersonById(localUserRanking.Actor.Id);
             result &= localPerson != null;
             if (!result)
-                Message += $"{localUserRanking.Actor.Id} isn't person; ";
+                Message += $"{localUserRanking.Actor?.Id} isn't person; ";
 
             return result;
         }
