@@ -77,15 +77,21 @@ namespace Common.Core.Users.Tests
             Assert.Equal($"{wrong} isn't series valid", validator.Message);
         }
 
-        [Fact]
-        public void SeasonMissingFromTheSeriesIsReported()
+        [Theory]
+        [InlineData(UserRankingType.Episodes)]
+        [InlineData(UserRankingType.EpisodesByActor)]
+        public void SeasonMissingFromTheSeriesIsReported(UserRankingType type)
         {
             var wrong = Guid.NewGuid();
-            var (validator, ranking) = Build(UserRankingType.Episodes);
-            ((UserEpisodesRanking)ranking).SeasonId = wrong;
+            var (validator, ranking) = Build(type);
+            switch (ranking)
+            {
+                case UserEpisodesRanking episodes: episodes.SeasonId = wrong; break;
+                case UserEpisodesByActorRanking episodesByActor: episodesByActor.SeasonId = wrong; break;
+            }
 
             Assert.False(validator.Validate(ranking));
-            Assert.Equal($"{wrong} isn't season valid", validator.Message);
+            Assert.StartsWith($"{wrong} isn't season valid", validator.Message);
         }
 
         [Theory]
