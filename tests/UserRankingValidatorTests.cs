@@ -91,7 +91,8 @@ namespace Common.Core.Users.Tests
             }
 
             Assert.False(validator.Validate(ranking));
-            Assert.StartsWith($"{wrong} isn't season valid", validator.Message);
+            var personMessage = ranking is UserEpisodesByActorRanking ? $"{Actor.Id} isn't person; " : "";
+            Assert.Equal($"{wrong} isn't season valid{personMessage}", validator.Message);
         }
 
         [Theory]
