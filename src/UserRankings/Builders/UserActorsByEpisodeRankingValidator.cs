@@ -30,16 +30,16 @@ namespace Common.Core.Users.UserRankings.Builders
                 }
             });
 
-            var local =
+            var localSeries =
                    Container.Resolve<Providers._Series.ISeriesProvider>()
                        .GetSeriesId(localUserRanking.SeriesId);
-            result &= local != null;
+            result &= localSeries != null;
             if (!result)
                 Message += $"{localUserRanking.SeriesId} isn't series; ";
 
             // A missing series yields a null season rather than throwing, and that null then
             // cascades to the episode.
-            var localSeason = local?.Seasons.FirstOrDefault(a => a.Id == localUserRanking.SeasonId);
+            var localSeason = localSeries?.Seasons.FirstOrDefault(a => a.Id == localUserRanking.SeasonId);
             result &= localSeason != null;
             if (!result)
                 Message += $"{localUserRanking.SeasonId} isn't season; ";
